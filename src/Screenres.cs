@@ -7,6 +7,7 @@ public class Screenres : MonoBehaviour
 
     private void Start()
     {
+        cam = GetComponent<Camera>();
         // Sets width to height at 3:4 whatever the screen is.
         cam.aspect = 0.75f;
     }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class chiceknInFoilTimeline : MonoBehaviour
 {
 
-    public MovingUIwithMouse movingUIwithMouse;
+    public MovingGameobjWithMouse movingUIwithMouse;
     // Start is called before the first frame update
     void Start()
     {
