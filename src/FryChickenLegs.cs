@@ -76,6 +76,7 @@ public class FryChickenLegs : MonoBehaviour
     #region name = activatehand1
     void activateHand1()
     {
+        hand1.SetActive(true);
     }
     #endregion
 }

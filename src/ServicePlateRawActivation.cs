@@ -43,7 +43,7 @@ public class ServicePlateRawActivation : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        Invoke("handActivate", hand1AvtivationTime);
+        Invoke("ACtivateHand1", hand1AvtivationTime);
         // Only the x components are set; y stays zero.
         PostPosition.x = PostPositionValue;
         objectPos.x = objectPosValue;

@@ -32,6 +32,10 @@ public class SpoonCloneScript : MonoBehaviour
     {
         gameObject.SetActive(false);
     }
+    void activateHand1()
+    {
+        hand1.SetActive(true);
+    }
     /// <summary>
     /// Tapping swaps the first hint for the second, as on the raw plate.
     /// </summary>

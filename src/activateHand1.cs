@@ -22,6 +22,7 @@ public class activateHand1 : MonoBehaviour
     #region name=starthand1
     void starthand1() 
     {
+        hand1.SetActive(true);
     }
     #endregion
 }

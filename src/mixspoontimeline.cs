@@ -52,7 +52,7 @@ public class mixspoontimeline : MonoBehaviour
     }
     void callnextbutton()
     {
-        
+        nxtbutoon.SetActive(true);
     }
 
 }

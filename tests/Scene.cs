@@ -21,4 +21,19 @@ public abstract class Scene
 
     protected static T Add<T>(params (string, object)[] fields) where T : Component, new() =>
         Engine.Add<T>(Shown(typeof(T).Name), fields);
+
+    /// <summary>
+    /// Steps 0.1 s frames, the first of which runs Start, and checks each object is hidden 0.1 s
+    /// before its time (seconds after Start, in order) and shown 0.1 s after it.
+    /// </summary>
+    protected static void ShowsAt(params (GameObject go, float at)[] shows)
+    {
+        foreach (var (go, at) in shows)
+        {
+            Engine.Run(at - Time.time);
+            Assert.False(go.activeSelf, $"{go.name} shows before {at} s");
+            Engine.Run(0.2f);
+            Assert.True(go.activeSelf, $"{go.name} is hidden after {at} s");
+        }
+    }
 }
