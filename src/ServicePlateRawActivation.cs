@@ -59,9 +59,7 @@ public class ServicePlateRawActivation : MonoBehaviour
     void Update()
     {
         objectPos = transform.position;
-        // This compares the two float fields, not objectPos, so the position just read does not
-        // affect the test.
-        if(objectPosValue==PostPositionValue)
+        if(objectPos.x==PostPosition.x)
         {
             hand1.SetActive(true);
         }
@@ -70,7 +68,7 @@ public class ServicePlateRawActivation : MonoBehaviour
 
     void ACtivateHand1()
     {
-        if(objectPosValue==PostPositionValue)
+        if(objectPos.x==PostPosition.x)
         {
             hand1.SetActive(true);
         }

@@ -48,10 +48,10 @@ public class handActivationAndDeactivtion : MonoBehaviour
                 hand1.SetActive(false);
                 hand2.SetActive(false);
                 IsDragging = false;
-                // This runs on every drag frame after placement, so each of those frames queues
-                // another starthand1 call when the delay is on.
+                // This runs on every drag frame after placement, so only the last frame's call is kept.
                 if(actiavteHand1Delay)
                 {
+                    CancelInvoke("starthand1");
                     Invoke("starthand1", Hand1ActivateDelay);
              
                 }

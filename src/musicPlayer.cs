@@ -17,15 +17,17 @@ public class musicPlayer : MonoBehaviour
 
     void Update()
     {
-        // Keeps the off icon in line with the global volume even when it is changed elsewhere;
-        // values other than 0 or 1 leave the icon as it is.
+        // Keeps the off icon and the toggle in line with the global volume even when it is changed
+        // elsewhere; values other than 0 or 1 leave them as they are.
         if (AudioListener.volume == 0)
         {
             musicOff.SetActive(true);
+            IsMusicOn = false;
         }
         else if (AudioListener.volume == 1)
         {
             musicOff.SetActive(false);
+            IsMusicOn = true;
         }
     }
     /// <summary>

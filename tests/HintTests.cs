@@ -63,6 +63,15 @@ public class HintTests : Scene
         Assert.True(raw.gameObject);
         Engine.Step(0.1f);
         Assert.False(raw.gameObject);
+
+        hand1.SetActive(false);
+        var moved = Add<ServicePlateRawActivation>(("hand1", hand1), ("PostPositionValue", 3f));
+        moved.transform.position = new Vector3(5, 0, 0);
+        Engine.Step(0.1f);
+        Assert.False(hand1.activeSelf);
+        moved.transform.position = new Vector3(3, 1, 0);
+        Engine.Step(0.1f);
+        Assert.True(hand1.activeSelf);
     }
 
     [Fact]
