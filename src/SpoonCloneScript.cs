@@ -25,10 +25,10 @@ public class SpoonCloneScript : MonoBehaviour
     private void OnTriggerEnter(Collider other)
     {
         spoonlcloneTimline.SetActive(true);
-        Invoke("disbaleGameobject",3f);
+        Invoke("disableGameobject",3f);
         hand2.SetActive(false);
     }
-    void disbaleGameobject()
+    void disableGameobject()
     {
         gameObject.SetActive(false);
     }

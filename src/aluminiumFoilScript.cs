@@ -21,7 +21,7 @@ public class aluminiumFoilScript : MonoBehaviour
     private bool Firstclicked;
     private bool secondclicked;
     private bool thirdclicked;
-    private bool forthclciekd;
+    private bool forthclicked;
     public BoxCollider boxCollider; // Reference to the main object's BoxCollider component
     private void OnEnable()
     {
@@ -81,10 +81,10 @@ public class aluminiumFoilScript : MonoBehaviour
                 Firstclicked = false;
                     secondclicked =false;
                 thirdclicked = false;
-                forthclciekd = false;
+                forthclicked = false;
             }
         }
-        else if (forthclciekd == false)
+        else if (forthclicked == false)
         {
             if (thirdclicked == true)
             {
