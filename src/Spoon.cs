@@ -32,9 +32,9 @@ public class Spoon : MonoBehaviour
     void takesauce()
     {
         sauce.SetActive(true);
-        Invoke("destroy",1.0f);
+        Invoke("swapToClone",1.0f);
     }
-    void destroy()
+    void swapToClone()
     {
         // The clone takes over from here, so this spoon only needs to be hidden.
         gameObject.SetActive(false);
