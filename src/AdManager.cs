@@ -22,10 +22,8 @@ public class AdManager : MonoBehaviour
     }
     void RequestBanner()
     {
-        string adUnitID = bannerID;
-
         // A standard banner at the bottom is created and loaded once each time Start runs.
-        BannerView bannerView = new BannerView(adUnitID, AdSize.Banner, AdPosition.Bottom);
+        BannerView bannerView = new BannerView(bannerID, AdSize.Banner, AdPosition.Bottom);
         AdRequest request = new AdRequest.Builder()
             .AddExtra("is_designed_for_families", "false")
             .AddTestDevice(AdRequest.TestDeviceSimulator)

@@ -40,8 +40,7 @@ public class OnTriggerandClickHandler : MonoBehaviour
             if (disableobjectaftertrigger == true)
             {
 
-                Image Imgcmp = GetComponent<Image>();
-                Imgcmp.enabled = false;
+                GetComponent<Image>().enabled = false;
                 // Needs at least one child, because GetChild(0) throws otherwise.
                 GameObject child = transform.GetChild(0).gameObject;
                 Debug.Log(child.name);

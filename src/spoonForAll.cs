@@ -40,7 +40,7 @@ public class spoonForAll : MonoBehaviour
         // fixed distance.
         distance_to_screen = Camera.main.WorldToScreenPoint(gameObject.transform.position).z;
         pos_move = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, distance_to_screen));
-        transform.position = new Vector3(pos_move.x, pos_move.y, pos_move.z);
+        transform.position = pos_move;
 
         
 
