@@ -21,7 +21,7 @@ public class OnTriggerandClickHandler : MonoBehaviour
     /// <summary>
     /// Clicking the item starts the scooping timeline; reaching the "plate" starts pouring.
     /// </summary>
-    private void OnMouseDown() // OnTriggerandClickHandler Function 
+    private void OnMouseDown()
     {
         SpoonTakingIngredientsTimeline.SetActive(true);
     }
